@@ -1,0 +1,5 @@
+/// <summary>
+/// The bob that Drag puts on each soap bubble: DownArrowEffect's.
+/// </summary>
+public class ArrowEffect : DownArrowEffect {
+}
