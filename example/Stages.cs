@@ -3,7 +3,51 @@ using UnityEngine;
 
 public static partial class Scenes
 {
-    static void Engine() { }
+    // Scene 6, the engine stage (Level1). Engine holds what Level1 finds only after bonet2Open.
+    static void Engine()
+    {
+        GameObject level = Obj("Level1", 0f, 0f);
+        GameObject engine = Obj("Engine", 0f, 0f).With<AudioSource>();
+        level.AddComponent<Level1>().Engine = engine;
+        Sprite("Arrow", 0f, 0f, null, 0f);
+        Sprite("Bonet", -2f, 0.8f);
+        Button("Engen", -2f, -0.2f, level, "engenOpen");
+        Sprite("Oil", 1.3f, 0.4f);
+        Sprite("Water", -2.4f, -1.2f);
+        Sprite("Spark", 0f, 0f);
+        Sprite("DepthMask", 5.96f, 2.97f);
+        Particle("TaskParticle", 0f, 0f);
+        Particle("DustParticle", 0f, 0f);
+        GameObject tools = Obj("Tools", 9f, -0.2f);
+        Button("Boxs", 0f, 0f, level, "boxOpen", null, tools);
+        Button("BlowerBtn", -0.9f, 1.2f, level, "blowerBtn", null, tools);
+        Button("WeldBtn", 0.9f, 1.2f, level, "weldBtn", null, tools);
+        Button("HammerBtn", -0.9f, 2.2f, level, "hammerBtn", null, tools);
+        Button("CMBtn", 0.9f, 2.2f, level, "machineBtn", null, tools);
+        Sprite("Blower", -8f, 0.42f).Anim("BlowerAnim").With<AudioSource>();
+        GameObject welding = Sprite("Welding", -8f, 0.66f).With<AudioSource>();
+        Solid("WeldingFire", -0.5f, -0.3f, welding, 0.3f, 0.3f).With<CollisionScript>();
+        Sprite("Hammer", -8f, -0.32f);
+        Sprite("ScrewMachine", -8f, 0.43f).With<AudioSource>();
+        Sprite("Lid", 0f, 0.4f, Sprite("OilBottle", -8f, -0.12f).Anim("PourAnim", false));
+        Sprite("WaterBottle", -8f, -0.12f);
+        Sprite("OilAreaLid", 1.42f, 1.2f);
+        Sprite("WaterAreaLid", -1.54f, -1.2f);
+        Sprite("Connector1", -8f, -0.14f);
+        Sprite("Connector2", -8f, -0.14f);
+        Sprite("Dust", 0f, -0.6f, engine);
+        Solid("Crack", -0.23f, -0.7f, engine, 0.5f, 0.5f);
+        Sprite("Wires", -1.2f, 0.6f, engine);
+        Sprite("Wires2", -1.2f, 0.6f, engine);
+        Sprite("Patch", -1.36f, -1f, engine).Anim("Patch1Anim", false).Anim("Patch2Anim", false);
+        Button("NetBoxClose", -2.09f, -0.73f, level, "lidOp", null, engine);
+        Button("Net", -2.02f, -0.9f, level, "change", null, engine);
+        Sprite("Net2", -5.5f, -0.9f, engine);
+        Sprite("Filler", 5.38f, 1.21f, engine);
+        Sprite("Wire1", -1.45f, 0f, engine);
+        Sprite("Wire2", -2.09f, 1.09f, engine);
+        Button("NextBtn", 9f, 0f, level, null, "nextScene");
+    }
     static void Body() { }
     static void Tyre() { }
     static void Wash() { }

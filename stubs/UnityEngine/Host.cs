@@ -34,8 +34,8 @@ namespace UnityEngine
 
         public static void Reset()
         {
-            foreach (GameObject go in objects) go.destroyed = true;
-            objects.Clear(); destroyQueue.Clear(); routines.Clear(); contacts.Clear(); scenes.Clear();
+            foreach (GameObject go in objects.ToArray()) DestroyObject(go);
+ destroyQueue.Clear(); routines.Clear(); contacts.Clear(); scenes.Clear();
             LevelLoaded = null; pendingLevel = null; pressed = null;
             pressPending = releasePending = held = false;
             Input.mousePosition = new Vector3();
