@@ -48,7 +48,37 @@ public static partial class Scenes
         Sprite("Wire2", -2.09f, 1.09f, engine);
         Button("NextBtn", 9f, 0f, level, null, "nextScene");
     }
-    static void Body() { }
+    // Scene 2, the body stage (Level2).
+    static void Body()
+    {
+        GameObject level = Obj("Level2", 0f, 0f).With<Level2>();
+        Sprite("Arrow", 0f, 0f, null, 0f);
+        Sprite("Arrow1", -1.5f, -0.4f).With<DownArrowEffect>();
+        Sprite("Arrow2", 0.3f, -0.4f).With<DownArrowEffect>();
+        Sprite("Arrow3", 2f, -0.4f).With<DownArrowEffect>();
+        Solid("Crack1", -1.5f, -1f, null, 0.5f, 0.5f);
+        Solid("Crack2", 0.3f, -1f, null, 0.5f, 0.5f);
+        Solid("Crack3", 2f, -1f, null, 0.5f, 0.5f);
+        Sprite("Spark", 0f, 0f);
+        Sprite("Oil", -0.36f, -2.5f);
+        Sprite("Dent1", -1.6f, -0.8f);
+        Sprite("Dent2", 0.4f, -1.7f);
+        Sprite("Dent3", -1f, -1.8f);
+        Sprite("Morror1", 1.7f, -1.7f);
+        Particle("TaskParticle", 0f, 0f);
+        GameObject tools = Obj("Tools", 9f, -0.2f);
+        Button("Boxs", 0f, 0f, level, "boxOpen", null, tools);
+        Button("WeldBtn", -0.9f, 1.2f, level, "weldBtn", null, tools);
+        Button("TowelBtn", 0.9f, 1.2f, level, "towelBtn", null, tools);
+        Button("HammerBtn", -0.9f, 2.2f, level, "hammerBtn", null, tools);
+        Button("PumpBtn", 0.9f, 2.2f, level, "pumpBtn", null, tools);
+        GameObject welding = Sprite("Welding", -8f, 0.9f).With<AudioSource>();
+        Solid("WeldingFire", -0.5f, -0.3f, welding, 0.3f, 0.3f).With<CollisionScript>();
+        Sprite("Towel", -8f, -0.32f);
+        Sprite("Hammer", -8f, -0.32f);
+        Button("Handle", 0.3178887f, 0.5110364f, level, "airFill", null, Sprite("Pump", -8f, -2.43f));
+        Button("NextBtn", 9f, 0f, level, null, "nextScene");
+    }
     static void Tyre() { }
     static void Wash() { }
     static void PaintStage() { }
