@@ -79,7 +79,43 @@ public static partial class Scenes
         Button("Handle", 0.3178887f, 0.5110364f, level, "airFill", null, Sprite("Pump", -8f, -2.43f));
         Button("NextBtn", 9f, 0f, level, null, "nextScene");
     }
-    static void Tyre() { }
+    // Scene 3, the tyre stage (Level3). punct holds the puncture close-up, inactive at the start.
+    static void Tyre()
+    {
+        GameObject level = Obj("Level3", 0f, 0f);
+        GameObject punct = Obj("Punct", 0f, 0f);
+        level.AddComponent<Level3>().punct = punct;
+        Sprite("Arrow", 0f, 0f, null, 0f);
+        Sprite("Layer", 0f, 0f);
+        GameObject car = Sprite("Car", 0f, 0f);
+        Button("Tyre2", -1.2f, -1.77f, level, "puntureTure", null, car);
+        Sprite("Patch", -1.17f, -1.77f);
+        GameObject jeck = Sprite("Jeck", -3.85f, -2.28f);
+        Sprite("JeckRod", 0f, 0f, jeck);
+        Button("Handle2", 0f, 0.6f, level, "carD", null, jeck);
+        Particle("TaskParticle", 0f, 0f);
+        GameObject tools = Obj("Tools", 9f, -0.2f);
+        Button("Boxs", 0f, 0f, level, "boxOpen", null, tools);
+        Button("PickerBtn", -0.9f, 1.2f, level, "pickerBtn", null, tools);
+        Button("RetiBtn", 0.9f, 1.2f, level, "retiBtn", null, tools);
+        Button("DroperBtn", -0.9f, 2.2f, level, "droperBtn", null, tools);
+        Button("PumpBtn", 0.9f, 2.2f, level, "pumpBtn", null, tools);
+        Sprite("CrewOpen", -8f, 0.39f).With<AudioSource>();
+        Sprite("Picker", -8f, 0.61f);
+        Sprite("Reti", -8f, 0.61f);
+        GameObject droper = Sprite("Droper", -8f, 0.61f);
+        Sprite("Drop1", 0f, -0.5f, droper);
+        Sprite("Drop2", 0f, -0.5f, droper);
+        Sprite("Chiper", -8f, 0.61f);
+        Button("Handle", 0.51f, 1.825834f, level, "airFill", null, Sprite("Pump", -8f, -1.17f));
+        Sprite("Puncture", 0f, 0f, punct);
+        Sprite("Bg2", 0f, 0f, punct).transform.localScale = new Vector3(0.1f, 0.1f, 1f);
+        Sprite("Tyre", 0f, 0f, punct);
+        Sprite("Pin", 0.46f, -0.28f, punct).Anim("PinAnim");
+        Sprite("Cream", 0.32f, -0.11f, punct);
+        Sprite("Clean", 0.4f, -0.2f, punct, 0f);
+        Button("NextBtn", 9f, 0f, level, null, "nextSet");
+    }
     static void Wash() { }
     static void PaintStage() { }
     static void Decorate() { }
