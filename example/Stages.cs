@@ -116,7 +116,33 @@ public static partial class Scenes
         Sprite("Clean", 0.4f, -0.2f, punct, 0f);
         Button("NextBtn", 9f, 0f, level, null, "nextSet");
     }
-    static void Wash() { }
+    // Scene 4, the wash stage (Level4). "Bubble" is the template of the soap bubbles.
+    static void Wash()
+    {
+        GameObject level = Obj("Level4", 0f, 0f).With<Level4>();
+        Sprite("Arrow", 0f, 0f, null, 0f);
+        Sprite("Dust1", 0f, -1f);
+        Sprite("Dust2", 0f, -1f);
+        Sprite("Dust3", 0f, -1f);
+        Sprite("Dust4", 0f, -1f);
+        Sprite("Bubble", 0f, 8f);
+        Obj("RemBubbles", 0f, 0f);
+        Particle("DustParticle", 0f, -1f);
+        Particle("BubbleParticle", 0f, -1f);
+        Particle("ShineParticle", 0f, -1f);
+        Particle("TaskParticle", 0f, -1f);
+        GameObject tools = Obj("Tools", 9f, -0.2f);
+        Button("Boxs", 0f, 0f, level, "boxOpen", null, tools);
+        Button("BrushBtn", -0.9f, 1.2f, level, "brushBtn", null, tools);
+        Button("SoapBtn", 0.9f, 1.2f, level, "soapBtn", null, tools);
+        Button("WaterBtn", -0.9f, 2.2f, level, "waterBtn", null, tools);
+        Button("CleanerBtn", 0.9f, 2.2f, level, "cleanerBtn", null, tools);
+        Sprite("Brush", -8f, 0.69f).Anim("BrushAnim");
+        Sprite("Soap", -8f, 0.69f).With<AudioSource>();
+        Sprite("WaterGun", -8f, 0.24f).Anim("WaterAnim").With<AudioSource>();
+        Sprite("Cleaner", -8f, -0.68f).With<AudioSource>();
+        Button("NextBtn", 9f, 0f, level, null, "nextScene");
+    }
     static void PaintStage() { }
     static void Decorate() { }
 }
