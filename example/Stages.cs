@@ -143,6 +143,21 @@ public static partial class Scenes
         Sprite("Cleaner", -8f, -0.68f).With<AudioSource>();
         Button("NextBtn", 9f, 0f, level, null, "nextScene");
     }
-    static void PaintStage() { }
+    // Scene 5, the paint stage (Paint): each can fills its panel, FP, MP or BP.
+    static void PaintStage()
+    {
+        GameObject level = Obj("Paint", 0f, 0f).With<Paint>();
+        Sprite("Arrow", 0f, 0f, null, 0f);
+        Sprite("FP", 2.42f, -1.23f, null, 0f);
+        Sprite("MP", 1.02f, -1.23f, null, 0f);
+        Sprite("BP", -0.5f, -1.23f, null, 0f);
+        for (int i = 1; i <= 3; i++)
+        {
+            Sprite("Paint" + i, -3.5f, 2.7f - 1.2f * i).With<Drag>().With<ScaleBtnEffect>();
+            Particle("Color" + i + "Particle", 0f, 0f);
+        }
+        Particle("TaskParticle", 0f, -1.23f);
+        Button("NextBtn", 9f, 0f, level, null, "nextScene");
+    }
     static void Decorate() { }
 }
