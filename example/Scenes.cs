@@ -37,12 +37,17 @@ public static partial class Scenes
     {
         GameObject go = Obj(name, x, y, parent);
         sprite = sprite ?? name;
-        if (!art.spriteNames.Contains(sprite)) art.spriteNames.Add(sprite);
+        Art(sprite);
         tk2dSprite s = go.AddComponent<tk2dSprite>();
         s.Collection = art;
         s.SetSprite(art.GetSpriteIdByName(sprite));
         s.color = new Color(1f, 1f, 1f, alpha);
         return go;
+    }
+
+    static void Art(params string[] names)
+    {
+        foreach (string name in names) if (!art.spriteNames.Contains(name)) art.spriteNames.Add(name);
     }
 
     // A sprite that the mouse can press: a box of w by h around it.

@@ -159,5 +159,22 @@ public static partial class Scenes
         Particle("TaskParticle", 0f, -1.23f);
         Button("NextBtn", 9f, 0f, level, null, "nextScene");
     }
-    static void Decorate() { }
+    // Scene 7, the decorate stage (Level5): the tyre box holds the buttons Tyre1-Tyre8.
+    static void Decorate()
+    {
+        GameObject level = Obj("Level5", 0f, 0f).With<Level5>();
+        for (int i = 1; i <= 8; i++) Art("Fornt" + i, "Back" + i);
+        for (int i = 1; i <= 5; i++) Art("Sticker" + i, "Light" + i);
+        Button("TyreBtn", -6.53f, 0.8f, level, "tBtn");
+        Button("LightBtn", -6.53f, -0.65f, level, "lBtn");
+        Button("StickerBtn", -6.53f, -2.09f, level, "sBtn");
+        GameObject box = Sprite("Box", 7.15f, -0.48f);
+        for (int i = 1; i <= 8; i++) Button("Tyre" + i, -0.75f + (i - 1) % 2 * 1.5f, 1.5f - (i - 1) / 2, level, "tyres", null, box, i);
+        Sprite("Tre2", 1.9f, -1.6f);
+        Sprite("Tre3", -1.7f, -1.6f);
+        Sprite("Light", 2.5f, -0.3f);
+        Sprite("Sticker", 0f, -0.5f);
+        Particle("TaskParticle", 0f, 0f);
+        Button("NextBtn", 9f, 0f, level, null, "nextScene");
+    }
 }
