@@ -3,6 +3,14 @@ using UnityEngine;
 
 public static partial class Scenes
 {
+    // The tool box that slides in: Boxs, then four tool buttons, each a name and its message.
+    static void Tools(GameObject level, params string[] buttons)
+    {
+        GameObject tools = Obj("Tools", 9f, -0.2f);
+        Button("Boxs", 0f, 0f, level, "boxOpen", null, tools);
+        for (int i = 0; i < 4; i++) Button(buttons[2 * i], i % 2 * 1.8f - 0.9f, 1.2f + i / 2, level, buttons[2 * i + 1], null, tools);
+    }
+
     // Scene 6, the engine stage (Level1). Engine holds what Level1 finds only after bonet2Open.
     static void Engine()
     {
@@ -18,12 +26,7 @@ public static partial class Scenes
         Sprite("DepthMask", 5.96f, 2.97f);
         Particle("TaskParticle", 0f, 0f);
         Particle("DustParticle", 0f, 0f);
-        GameObject tools = Obj("Tools", 9f, -0.2f);
-        Button("Boxs", 0f, 0f, level, "boxOpen", null, tools);
-        Button("BlowerBtn", -0.9f, 1.2f, level, "blowerBtn", null, tools);
-        Button("WeldBtn", 0.9f, 1.2f, level, "weldBtn", null, tools);
-        Button("HammerBtn", -0.9f, 2.2f, level, "hammerBtn", null, tools);
-        Button("CMBtn", 0.9f, 2.2f, level, "machineBtn", null, tools);
+        Tools(level, "BlowerBtn", "blowerBtn", "WeldBtn", "weldBtn", "HammerBtn", "hammerBtn", "CMBtn", "machineBtn");
         Sprite("Blower", -8f, 0.42f).Anim("BlowerAnim").With<AudioSource>();
         GameObject welding = Sprite("Welding", -8f, 0.66f).With<AudioSource>();
         Solid("WeldingFire", -0.5f, -0.3f, welding, 0.3f, 0.3f).With<CollisionScript>();
@@ -48,6 +51,7 @@ public static partial class Scenes
         Sprite("Wire2", -2.09f, 1.09f, engine);
         Button("NextBtn", 9f, 0f, level, null, "nextScene");
     }
+
     // Scene 2, the body stage (Level2).
     static void Body()
     {
@@ -66,12 +70,7 @@ public static partial class Scenes
         Sprite("Dent3", -1f, -1.8f);
         Sprite("Morror1", 1.7f, -1.7f);
         Particle("TaskParticle", 0f, 0f);
-        GameObject tools = Obj("Tools", 9f, -0.2f);
-        Button("Boxs", 0f, 0f, level, "boxOpen", null, tools);
-        Button("WeldBtn", -0.9f, 1.2f, level, "weldBtn", null, tools);
-        Button("TowelBtn", 0.9f, 1.2f, level, "towelBtn", null, tools);
-        Button("HammerBtn", -0.9f, 2.2f, level, "hammerBtn", null, tools);
-        Button("PumpBtn", 0.9f, 2.2f, level, "pumpBtn", null, tools);
+        Tools(level, "WeldBtn", "weldBtn", "TowelBtn", "towelBtn", "HammerBtn", "hammerBtn", "PumpBtn", "pumpBtn");
         GameObject welding = Sprite("Welding", -8f, 0.9f).With<AudioSource>();
         Solid("WeldingFire", -0.5f, -0.3f, welding, 0.3f, 0.3f).With<CollisionScript>();
         Sprite("Towel", -8f, -0.32f);
@@ -79,6 +78,7 @@ public static partial class Scenes
         Button("Handle", 0.3178887f, 0.5110364f, level, "airFill", null, Sprite("Pump", -8f, -2.43f));
         Button("NextBtn", 9f, 0f, level, null, "nextScene");
     }
+
     // Scene 3, the tyre stage (Level3). punct holds the puncture close-up, inactive at the start.
     static void Tyre()
     {
@@ -94,12 +94,7 @@ public static partial class Scenes
         Sprite("JeckRod", 0f, 0f, jeck);
         Button("Handle2", 0f, 0.6f, level, "carD", null, jeck);
         Particle("TaskParticle", 0f, 0f);
-        GameObject tools = Obj("Tools", 9f, -0.2f);
-        Button("Boxs", 0f, 0f, level, "boxOpen", null, tools);
-        Button("PickerBtn", -0.9f, 1.2f, level, "pickerBtn", null, tools);
-        Button("RetiBtn", 0.9f, 1.2f, level, "retiBtn", null, tools);
-        Button("DroperBtn", -0.9f, 2.2f, level, "droperBtn", null, tools);
-        Button("PumpBtn", 0.9f, 2.2f, level, "pumpBtn", null, tools);
+        Tools(level, "PickerBtn", "pickerBtn", "RetiBtn", "retiBtn", "DroperBtn", "droperBtn", "PumpBtn", "pumpBtn");
         Sprite("CrewOpen", -8f, 0.39f).With<AudioSource>();
         Sprite("Picker", -8f, 0.61f);
         Sprite("Reti", -8f, 0.61f);
@@ -116,6 +111,7 @@ public static partial class Scenes
         Sprite("Clean", 0.4f, -0.2f, punct, 0f);
         Button("NextBtn", 9f, 0f, level, null, "nextSet");
     }
+
     // Scene 4, the wash stage (Level4). "Bubble" is the template of the soap bubbles.
     static void Wash()
     {
@@ -131,18 +127,14 @@ public static partial class Scenes
         Particle("BubbleParticle", 0f, -1f);
         Particle("ShineParticle", 0f, -1f);
         Particle("TaskParticle", 0f, -1f);
-        GameObject tools = Obj("Tools", 9f, -0.2f);
-        Button("Boxs", 0f, 0f, level, "boxOpen", null, tools);
-        Button("BrushBtn", -0.9f, 1.2f, level, "brushBtn", null, tools);
-        Button("SoapBtn", 0.9f, 1.2f, level, "soapBtn", null, tools);
-        Button("WaterBtn", -0.9f, 2.2f, level, "waterBtn", null, tools);
-        Button("CleanerBtn", 0.9f, 2.2f, level, "cleanerBtn", null, tools);
+        Tools(level, "BrushBtn", "brushBtn", "SoapBtn", "soapBtn", "WaterBtn", "waterBtn", "CleanerBtn", "cleanerBtn");
         Sprite("Brush", -8f, 0.69f).Anim("BrushAnim");
         Sprite("Soap", -8f, 0.69f).With<AudioSource>();
         Sprite("WaterGun", -8f, 0.24f).Anim("WaterAnim").With<AudioSource>();
         Sprite("Cleaner", -8f, -0.68f).With<AudioSource>();
         Button("NextBtn", 9f, 0f, level, null, "nextScene");
     }
+
     // Scene 5, the paint stage (Paint): each can fills its panel, FP, MP or BP.
     static void PaintStage()
     {
@@ -159,6 +151,7 @@ public static partial class Scenes
         Particle("TaskParticle", 0f, -1.23f);
         Button("NextBtn", 9f, 0f, level, null, "nextScene");
     }
+
     // Scene 7, the decorate stage (Level5): the tyre box holds the buttons Tyre1-Tyre8.
     static void Decorate()
     {

@@ -20,8 +20,6 @@ public class tk2dSpriteAnimator : MonoBehaviour
     tk2dSpriteAnimationClip playing;
     float clipTime;
 
-    public bool Playing { get { return playing != null; } }
-
     public void Play() { Play(clips[0].name); }
 
     public void Play(string name)
