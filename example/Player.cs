@@ -31,6 +31,18 @@ public class Player
         string[] words = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
         if (words.Length == 0) return;
         string rest = line.Trim().Substring(words[0].Length).Trim();
+        try
+        {
+            Command(words, rest);
+        }
+        catch (Exception e) when (e is FormatException || e is IndexOutOfRangeException)
+        {
+            output.WriteLine("bad command: " + line);
+        }
+    }
+
+    void Command(string[] words, string rest)
+    {
         switch (words[0])
         {
             case "tap":
@@ -54,7 +66,7 @@ public class Player
                 output.WriteLine(Show(rest));
                 break;
             default:
-                output.WriteLine("unknown command: " + line);
+                output.WriteLine("unknown command: " + string.Join(" ", words));
                 break;
         }
     }
