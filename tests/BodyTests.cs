@@ -51,8 +51,7 @@ public class BodyTests
         }
         game.Run("tap Handle", "wait 5");
         Assert.False(Game.On("Handle"));
-        Game.Near(3.45f, 0f, "NextBtn");
-        Assert.Equal("level 1\nlevel 3\n", game.Run("tap NextBtn", "wait 0.1").Replace("\r", ""));
+        Assert.Equal("level 1\nlevel 3\n", game.Next());
         Assert.True(GameManager.Instance.scene3);
     }
 

@@ -25,8 +25,7 @@ public class DecorateTests
         game.Run("tap StickerBtn", "tap LightBtn", "wait 1.5");
         Assert.Equal("Sticker2", SpriteOf("Sticker"));
         Assert.Equal("Light2", SpriteOf("Light"));
-        Game.Near(3.45f, 0f, "NextBtn");
-        Assert.Equal("", game.Run("tap NextBtn", "wait 0.1"));
+        Assert.Equal("", game.Next());
         Assert.Contains("Scene 8", game.Log);
         Assert.Equal(7, Application.loadedLevel);
     }

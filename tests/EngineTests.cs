@@ -43,8 +43,7 @@ public class EngineTests
         Assert.Equal("wire4", Game.Find("Connector2").GetComponent<tk2dSprite>().CurrentSpriteName);
         game.Run("wait 3.5");
         Assert.False(Game.Find("Level1").GetComponent<Level1>().Engine.activeSelf);
-        Game.Near(3.45f, 0f, "NextBtn");
-        Assert.Equal("level 1\nlevel 2\n", game.Run("tap NextBtn", "wait 0.1").Replace("\r", ""));
+        Assert.Equal("level 1\nlevel 2\n", game.Next());
         Assert.True(GameManager.Instance.scene2);
     }
 

@@ -34,6 +34,13 @@ public class Game
         return answer;
     }
 
+    // Taps NextBtn, which must have slid in; returns the scene loads that answered.
+    public string Next()
+    {
+        Near(3.45f, 0f, "NextBtn");
+        return Run("tap NextBtn", "wait 0.1").Replace("\r", "");
+    }
+
     public string Log { get { return log.ToString(); } }
 
     public static GameObject Find(string name) { return GameObject.Find(name); }

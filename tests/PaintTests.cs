@@ -26,8 +26,7 @@ public class PaintTests
             Assert.Null(Game.Find("Paint" + (i + 1)).GetComponent<Drag>());
         }
         game.Run("wait 1");
-        Game.Near(3.45f, 0f, "NextBtn");
-        Assert.Equal("level 7\n", game.Run("tap NextBtn").Replace("\r", ""));
+        Assert.Equal("level 7\n", game.Next());
     }
 
     [Fact]

@@ -38,7 +38,7 @@ public class TyreTests
         game.Drag("Tyre2", -1.2f, -1.8f);
         game.Run("release", "wait 1", "tap Handle2", "wait 2.2", "tap Handle2", "wait 4");
         Assert.Equal(3.82f, Game.Find("Car").transform.localRotation.eulerAngles.z, 3);
-        Assert.Equal("level 1\nlevel 4\n", game.Run("tap NextBtn", "wait 0.1").Replace("\r", ""));
+        Assert.Equal("level 1\nlevel 4\n", game.Next());
         Assert.True(GameManager.Instance.scene4);
     }
 

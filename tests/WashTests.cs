@@ -35,8 +35,7 @@ public class WashTests
         game.Run("wait 2.5", "release");
         Assert.True(Game.Alpha("Dust1") <= 0f);
         game.Run("wait 3");
-        Game.Near(3.45f, 0f, "NextBtn");
-        Assert.Equal("level 5\n", game.Run("tap NextBtn").Replace("\r", ""));
+        Assert.Equal("level 5\n", game.Next());
     }
 
     [Fact]
