@@ -30,7 +30,7 @@ public class CollisionScript : MonoBehaviour {
         if(other.gameObject.name == "Crack1")
               {
                
-                    GameObject.Find("Welding").GetComponent<AudioSource>().Play();
+                    if(!GameObject.Find("Welding").GetComponent<AudioSource>().isPlaying) GameObject.Find("Welding").GetComponent<AudioSource>().Play();
                     GameObject.Find ("Spark").GetComponent<tk2dSprite>().color = new Color(1f,1f,1f,1f);
 
                   // The crack is only removed on the first callback after alpha reaches zero or
@@ -71,7 +71,7 @@ public class CollisionScript : MonoBehaviour {
         if(other.gameObject.name == "Crack2")
         {
 
-            GameObject.Find("Welding").GetComponent<AudioSource>().Play();
+            if(!GameObject.Find("Welding").GetComponent<AudioSource>().isPlaying) GameObject.Find("Welding").GetComponent<AudioSource>().Play();
             GameObject.Find ("Spark").GetComponent<tk2dSprite>().color = new Color(1f,1f,1f,1f);
 
             if(GameObject.Find ("Crack2").GetComponent<tk2dSprite>().color.a >0.0f){
@@ -103,7 +103,7 @@ public class CollisionScript : MonoBehaviour {
         if(other.gameObject.name == "Crack3")
         {
 
-            GameObject.Find("Welding").GetComponent<AudioSource>().Play();
+            if(!GameObject.Find("Welding").GetComponent<AudioSource>().isPlaying) GameObject.Find("Welding").GetComponent<AudioSource>().Play();
             GameObject.Find ("Spark").GetComponent<tk2dSprite>().color = new Color(1f,1f,1f,1f);
 
 
@@ -138,7 +138,7 @@ public class CollisionScript : MonoBehaviour {
         if(other.gameObject.name == "Crack")
         {
             
-            GameObject.Find("Welding").GetComponent<AudioSource>().Play();
+            if(!GameObject.Find("Welding").GetComponent<AudioSource>().isPlaying) GameObject.Find("Welding").GetComponent<AudioSource>().Play();
             GameObject.Find ("Spark").GetComponent<tk2dSprite>().color = new Color(1f,1f,1f,1f);
             
             if(GameObject.Find ("Crack").GetComponent<tk2dSprite>().color.a >0.0f){

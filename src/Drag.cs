@@ -1082,7 +1082,7 @@ public class Drag : MonoBehaviour
 		if(Application.loadedLevel==2){
 			
 			if(transform.name=="Welding"){
-				GameObject.Find("Arrow1").GetComponent<tk2dSprite>().color=new Color(1,1,1,1) ;
+				GameObject.Find("Arrow").GetComponent<tk2dSprite>().color=new Color(1,1,1,1) ;
 				GameObject.Find("Arrow1").GetComponent<tk2dSprite>().color=new Color(1,1,1,0) ;
 				GameObject.Find("Arrow2").GetComponent<tk2dSprite>().color=new Color(1,1,1,0) ;
 				GameObject.Find("Arrow3").GetComponent<tk2dSprite>().color=new Color(1,1,1,0) ;

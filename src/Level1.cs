@@ -321,11 +321,11 @@ public class Level1 : MonoBehaviour {
 	}
 	void btnsB()
 	{
-		iTween.ScaleTo (GameObject.Find ("BlowerBtn"), iTween.Hash ("x", 0f, "y", 0f, "time", 0.5f, "delay", 0.4f, "easetype", iTween.EaseType.easeOutElastic));
-		iTween.ScaleTo (GameObject.Find ("WeldBtn"), iTween.Hash ("x", 0f, "y", 0f, "time", 0.5f, "delay", 0.3f, "easetype", iTween.EaseType.easeOutElastic));
-		iTween.ScaleTo (GameObject.Find ("HammerBtn"), iTween.Hash ("x", 0f, "y", 1f, "time", 0.5f, "delay", 0.2f, "easetype", iTween.EaseType.easeOutElastic));
-		iTween.ScaleTo (GameObject.Find ("CMBtn"), iTween.Hash ("x", 0f, "y", 0f, "time", 0.5f, "delay", 0.1f, "easetype", iTween.EaseType.easeOutElastic,"oncomplete","boxC",
+		iTween.ScaleTo (GameObject.Find ("BlowerBtn"), iTween.Hash ("x", 0f, "y", 0f, "time", 0.5f, "delay", 0.4f, "easetype", iTween.EaseType.easeOutElastic,"oncomplete","boxC",
 			"oncompletetarget",gameObject));
+		iTween.ScaleTo (GameObject.Find ("WeldBtn"), iTween.Hash ("x", 0f, "y", 0f, "time", 0.5f, "delay", 0.3f, "easetype", iTween.EaseType.easeOutElastic));
+		iTween.ScaleTo (GameObject.Find ("HammerBtn"), iTween.Hash ("x", 0f, "y", 0f, "time", 0.5f, "delay", 0.2f, "easetype", iTween.EaseType.easeOutElastic));
+		iTween.ScaleTo (GameObject.Find ("CMBtn"), iTween.Hash ("x", 0f, "y", 0f, "time", 0.5f, "delay", 0.1f, "easetype", iTween.EaseType.easeOutElastic));
 	}
 	void boxC()
 	{

@@ -358,11 +358,11 @@ public class Level2 : MonoBehaviour
     private void btnsB()
     {
         // The delays run opposite to boxOpen, so the buttons tuck away from PumpBtn back to
-        // WeldBtn. The chain continues from the PumpBtn tween.
-        iTween.ScaleTo(GameObject.Find("WeldBtn"), iTween.Hash("x", 0f, "y", 0f, "time", 0.5f, "delay", 0.4f, "easetype", iTween.EaseType.easeOutElastic));
+        // WeldBtn. The chain continues from the WeldBtn tween, the last to end.
+        iTween.ScaleTo(GameObject.Find("WeldBtn"), iTween.Hash("x", 0f, "y", 0f, "time", 0.5f, "delay", 0.4f, "easetype", iTween.EaseType.easeOutElastic, "oncomplete", "boxC", "oncompletetarget", gameObject));
         iTween.ScaleTo(GameObject.Find("TowelBtn"), iTween.Hash("x", 0f, "y", 0f, "time", 0.5f, "delay", 0.3f, "easetype", iTween.EaseType.easeOutElastic));
-        iTween.ScaleTo(GameObject.Find("HammerBtn"), iTween.Hash("x", 0f, "y", 1f, "time", 0.5f, "delay", 0.2f, "easetype", iTween.EaseType.easeOutElastic));
-        iTween.ScaleTo(GameObject.Find("PumpBtn"), iTween.Hash("x", 0f, "y", 0f, "time", 0.5f, "delay", 0.1f, "easetype", iTween.EaseType.easeOutElastic, "oncomplete", "boxC", "oncompletetarget", gameObject));
+        iTween.ScaleTo(GameObject.Find("HammerBtn"), iTween.Hash("x", 0f, "y", 0f, "time", 0.5f, "delay", 0.2f, "easetype", iTween.EaseType.easeOutElastic));
+        iTween.ScaleTo(GameObject.Find("PumpBtn"), iTween.Hash("x", 0f, "y", 0f, "time", 0.5f, "delay", 0.1f, "easetype", iTween.EaseType.easeOutElastic));
     }
     private void boxC()
     {

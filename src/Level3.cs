@@ -314,12 +314,12 @@ public class Level3 : MonoBehaviour {
    iTween.MoveTo(GameObject.Find("Pump"),iTween.Hash("x",-9.367855f,"y",-0.1709962f ,"time",0.5f,"islocal",true,"easetype",iTween.EaseType.linear,"oncomplete","toolsB","oncompletetarget",gameObject));
  }
   void toolsB(){
-     iTween.ScaleTo(GameObject.Find("PickerBtn"),iTween.Hash("x",0f,"y",0f ,"time",0.5f,"delay",0.4f,"easetype",iTween.EaseType.easeOutElastic));
+     iTween.ScaleTo(GameObject.Find("PickerBtn"),iTween.Hash("x",0f,"y",0f ,"time",0.5f,"delay",0.4f,"easetype",iTween.EaseType.easeOutElastic , "oncomplete" , "boxC" , "oncompletetarget" , gameObject));
     iTween.ScaleTo(GameObject.Find("RetiBtn"),iTween.Hash("x",0f,"y",0f ,"time",0.5f,"delay",0.3f,"easetype",iTween.EaseType.easeOutElastic));
-    iTween.ScaleTo(GameObject.Find("DroperBtn"),iTween.Hash("x",0f,"y",1f ,"time",0.5f,"delay",0.2f,"easetype",iTween.EaseType.easeOutElastic));
-    // The delays are reversed here, so PumpBtn ends first (0.1 + 0.5 = 0.6 s). boxC runs while
-    // PickerBtn is still shrinking until 0.9 s.
-    iTween.ScaleTo(GameObject.Find("PumpBtn"),iTween.Hash("x",0f,"y",0f ,"time",0.5f,"delay",0.1f,"easetype",iTween.EaseType.easeOutElastic , "oncomplete" , "boxC" , "oncompletetarget" , gameObject));
+    iTween.ScaleTo(GameObject.Find("DroperBtn"),iTween.Hash("x",0f,"y",0f ,"time",0.5f,"delay",0.2f,"easetype",iTween.EaseType.easeOutElastic));
+    // The delays are reversed here, so PumpBtn ends first (0.1 + 0.5 = 0.6 s). boxC runs when
+    // PickerBtn has shrunk, at 0.9 s.
+    iTween.ScaleTo(GameObject.Find("PumpBtn"),iTween.Hash("x",0f,"y",0f ,"time",0.5f,"delay",0.1f,"easetype",iTween.EaseType.easeOutElastic));
   }
   void boxC(){
     GameObject.Find("Boxs").GetComponent<tk2dSprite>().SetSprite(GameObject.Find("Boxs").GetComponent<tk2dSprite>().Collection.GetSpriteIdByName("tool box close")); 
@@ -341,7 +341,7 @@ public class Level3 : MonoBehaviour {
   GameObject.Find("Tyre2").transform.parent = GameObject.Find("Level3").transform;
    GameObject.Find("Tyre2").transform.localPosition =new Vector3(-6.01f,-1.768145f,0f);  
      // The wheel starts off to the left at x -6.01 and slides in over 2 s.
-     iTween.MoveTo(GameObject.Find("Tyre2"),iTween.Hash("x",-2.873628f,"y",-2.45758f ,"time",2f,"easeype",iTween.EaseType.linear,"oncomplete","tyreD","oncompletetarget",gameObject ));
+     iTween.MoveTo(GameObject.Find("Tyre2"),iTween.Hash("x",-2.873628f,"y",-2.45758f ,"time",2f,"easetype",iTween.EaseType.linear,"oncomplete","tyreD","oncompletetarget",gameObject ));
   }
   void tyreD(){
     downArrow(-2.96f,-1.599f);
@@ -360,14 +360,14 @@ public class Level3 : MonoBehaviour {
   void carD(){
       GameObject.Find("Arrow").GetComponent<tk2dSprite>().color = new Color(1f,1f,1f,0f);  
       GameObject.Find("Handle2").GetComponent<tk2dButton>().enabled = false;  
-      iTween.RotateTo(GameObject.Find("Handle2"),iTween.Hash("z",20.66f ,"time",1f ,"islocal" ,true, "easeype",iTween.EaseType.linear,"oncomplete","hand1B","oncompletetarget",gameObject));
+      iTween.RotateTo(GameObject.Find("Handle2"),iTween.Hash("z",20.66f ,"time",1f ,"islocal" ,true, "easetype",iTween.EaseType.linear,"oncomplete","hand1B","oncompletetarget",gameObject));
   }
    void hand1B(){
-      iTween.MoveTo(GameObject.Find("JeckRod"),iTween.Hash("x",0f,"y",0.11f ,"islocal",true,"time",1f,"easeype",iTween.EaseType.linear));
+      iTween.MoveTo(GameObject.Find("JeckRod"),iTween.Hash("x",0f,"y",0.11f ,"islocal",true,"time",1f,"easetype",iTween.EaseType.linear));
      // The car turns to 1.82 degrees here and to 3.82 in hand2B, while the rod goes from 0.11 to
      // 0. All three tweens last 1 s, so the handle's oncomplete fires as the others end.
-     iTween.RotateTo(GameObject.Find("Car"),iTween.Hash("z",1.82f ,"time",1f,"easeype",iTween.EaseType.linear));
-     iTween.RotateTo(GameObject.Find("Handle2"),iTween.Hash("z",0f ,"time",1f,"islocal" ,true,"easeype",iTween.EaseType.linear ,"oncomplete" , "jes2AL" , "oncompletetarget" ,gameObject ));  
+     iTween.RotateTo(GameObject.Find("Car"),iTween.Hash("z",1.82f ,"time",1f,"easetype",iTween.EaseType.linear));
+     iTween.RotateTo(GameObject.Find("Handle2"),iTween.Hash("z",0f ,"time",1f,"islocal" ,true,"easetype",iTween.EaseType.linear ,"oncomplete" , "jes2AL" , "oncompletetarget" ,gameObject ));  
   }
    void jes2AL(){
       downArrow(-3.85f,-1.54f);      
@@ -379,17 +379,17 @@ public class Level3 : MonoBehaviour {
    void car2D(){
       GameObject.Find("Arrow").GetComponent<tk2dSprite>().color = new Color(1f,1f,1f,0f);  
       GameObject.Find("Handle2").GetComponent<tk2dButton>().enabled = false;  
-      iTween.RotateTo(GameObject.Find("Handle2"),iTween.Hash("z",20.66f ,"time",1f ,"islocal" ,true, "easeype",iTween.EaseType.linear,"oncomplete","hand2B","oncompletetarget",gameObject));
+      iTween.RotateTo(GameObject.Find("Handle2"),iTween.Hash("z",20.66f ,"time",1f ,"islocal" ,true, "easetype",iTween.EaseType.linear,"oncomplete","hand2B","oncompletetarget",gameObject));
   }
      void hand2B(){
-      iTween.MoveTo(GameObject.Find("JeckRod"),iTween.Hash("x",0f,"y",0f ,"islocal",true,"time",1f,"easeype",iTween.EaseType.linear));
-     iTween.RotateTo(GameObject.Find("Car"),iTween.Hash("z",3.82f ,"time",1f,"easeype",iTween.EaseType.linear));
-     iTween.RotateTo(GameObject.Find("Handle2"),iTween.Hash("z",0f ,"time",1f,"islocal" ,true,"easeype",iTween.EaseType.linear ,"oncomplete" , "jeckBM" , "oncompletetarget" ,gameObject ));  
+      iTween.MoveTo(GameObject.Find("JeckRod"),iTween.Hash("x",0f,"y",0f ,"islocal",true,"time",1f,"easetype",iTween.EaseType.linear));
+     iTween.RotateTo(GameObject.Find("Car"),iTween.Hash("z",3.82f ,"time",1f,"easetype",iTween.EaseType.linear));
+     iTween.RotateTo(GameObject.Find("Handle2"),iTween.Hash("z",0f ,"time",1f,"islocal" ,true,"easetype",iTween.EaseType.linear ,"oncomplete" , "jeckBM" , "oncompletetarget" ,gameObject ));  
   }
    void jeckBM(){
        GameObject.Find("TaskParticle").GetComponent<ParticleSystem>().Play();
        GameObject.Find("TaskParticle").GetComponent<AudioSource>().Play();
-     iTween.MoveTo(GameObject.Find("Jeck"),iTween.Hash("x",-5.69f,"y",-2.283245f ,"time",1f,"easeype",iTween.EaseType.linear ,"oncomplete","next2Btn","oncompletetarget",gameObject));
+     iTween.MoveTo(GameObject.Find("Jeck"),iTween.Hash("x",-5.69f,"y",-2.283245f ,"time",1f,"easetype",iTween.EaseType.linear ,"oncomplete","next2Btn","oncompletetarget",gameObject));
   }
    void next2Btn(){
       // This rebinding turns the second appearance of the next button into a scene change, since

@@ -241,14 +241,13 @@ public class Level4 : MonoBehaviour {
 
     void allBtnsB()
     {
-                // The buttons hide in reverse order. boxC hangs off the cleaner tween, which ends
-                // at 0.1 + 0.5 = 0.6 s, while the brush button keeps shrinking until 0.4 + 0.5 =
-                // 0.9 s.
-                iTween.ScaleTo(GameObject.Find("BrushBtn"),iTween.Hash("x",0f,"y",0f,"time",0.5f,"delay", 0.4f,"easetype" ,iTween.EaseType.easeInCubic));
-        iTween.ScaleTo(GameObject.Find("SoapBtn"),iTween.Hash("x",0f,"y",0f,"time",0.5f,"delay", 0.3f,"easetype" ,iTween.EaseType.easeInCubic));
-        iTween.ScaleTo(GameObject.Find("WaterBtn"),iTween.Hash("x",0f,"y",1f,"time",0.5f,"delay", 0.2f,"easetype" ,iTween.EaseType.easeInCubic ));
-        iTween.ScaleTo(GameObject.Find("CleanerBtn"),iTween.Hash("x",0f,"y",0f,"time",0.5f,"delay", 0.1f,"easetype" ,iTween.EaseType.easeInCubic
+                // The buttons hide in reverse order. boxC hangs off the brush tween, which ends
+                // last, at 0.4 + 0.5 = 0.9 s, once every button has shrunk.
+                iTween.ScaleTo(GameObject.Find("BrushBtn"),iTween.Hash("x",0f,"y",0f,"time",0.5f,"delay", 0.4f,"easetype" ,iTween.EaseType.easeInCubic
         ,"oncomplete","boxC","oncompletetarget",gameObject));
+        iTween.ScaleTo(GameObject.Find("SoapBtn"),iTween.Hash("x",0f,"y",0f,"time",0.5f,"delay", 0.3f,"easetype" ,iTween.EaseType.easeInCubic));
+        iTween.ScaleTo(GameObject.Find("WaterBtn"),iTween.Hash("x",0f,"y",0f,"time",0.5f,"delay", 0.2f,"easetype" ,iTween.EaseType.easeInCubic ));
+        iTween.ScaleTo(GameObject.Find("CleanerBtn"),iTween.Hash("x",0f,"y",0f,"time",0.5f,"delay", 0.1f,"easetype" ,iTween.EaseType.easeInCubic));
     }
 
     void boxC()

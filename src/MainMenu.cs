@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class MainMenu : MonoBehaviour {
     // Use this for initialization
-    float T =  200;
+    float T =  200 / 60f; // the intro's speed in units a second, the same at any frame rate
     void Start()
     {
         // Checking isPlaying avoids restarting the music on returning to the menu.
@@ -30,17 +30,16 @@ public class MainMenu : MonoBehaviour {
 
     void nextM()
     {
-        // The speed is T times the frame time when the tween starts, e.g. 200 × 0.0167 ≈ 3.3
-        // units/s at 60 fps.
-        iTween.MoveTo(GameObject.Find("Truck"),iTween.Hash("x",9.58f,"y",-0.82f,"speed",1 * T * Time.deltaTime, "easetype" , iTween.EaseType.linear));
-        iTween.MoveTo(GameObject.Find("tk2dCamera"),iTween.Hash("x",9.58f,"y",0f,"speed",1 * T * Time.deltaTime, "easetype" , iTween.EaseType.linear,
+        // The speed is T, about 3.3 units/s.
+        iTween.MoveTo(GameObject.Find("Truck"),iTween.Hash("x",9.58f,"y",-0.82f,"speed",1 * T, "easetype" , iTween.EaseType.linear));
+        iTween.MoveTo(GameObject.Find("tk2dCamera"),iTween.Hash("x",9.58f,"y",0f,"speed",1 * T, "easetype" , iTween.EaseType.linear,
             "oncomplete","truckF","oncompletetarget",gameObject));
     }
 
     void truckF()
     {
         // Half the speed of the first leg.
-        iTween.MoveTo(GameObject.Find("Truck"),iTween.Hash("x",19.19f,"y",-0.82f,"speed",0.5f * T * Time.deltaTime, "easetype" , iTween.EaseType.linear,
+        iTween.MoveTo(GameObject.Find("Truck"),iTween.Hash("x",19.19f,"y",-0.82f,"speed",0.5f * T, "easetype" , iTween.EaseType.linear,
             "oncomplete","charM" ,"oncompletetarget",gameObject));
     }
 
@@ -101,14 +100,14 @@ public class MainMenu : MonoBehaviour {
         // Starts the intro chain: truck to x 0, nextM, truckF, charM, titleM, tTyresBM, BtnsM.
         iTween.MoveTo(GameObject.Find("Truck"), iTween.Hash("x",0f,
             "y",-0.82f,
-            "speed",1  * T * Time.deltaTime,
+            "speed",1  * T,
             "easetype", iTween.EaseType.linear,
             "oncomplete", "nextM",
             "oncompletetarget", gameObject));
         for (int i = 1; i <= 2; i++)
         {
             // Spins each wheel continuously by looping a −1080° turn.
-            iTween.RotateTo(GameObject.Find("Tyre" + i), iTween.Hash("z", -1080f, //Angle of subject
+            iTween.RotateAdd(GameObject.Find("Tyre" + i), iTween.Hash("z", -1080f, //Angle of subject
             "loopType", iTween.LoopType.loop,
             "speed",200 ,
             "easeType", iTween.EaseType.linear));

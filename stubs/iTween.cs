@@ -1,7 +1,8 @@
 // Stand-in for iTween, the tweening library: a small working replacement with only the calls the
-// scripts make (MoveTo, ScaleTo, RotateTo, ShakePosition, Stop, Hash). Each tween is a component on
-// the tweened object, run by its Update. Keys are read case-insensitively and unknown keys are
-// ignored. Every ease type interpolates linearly: the curves only shape motion.
+// scripts make (MoveTo, ScaleTo, RotateTo, RotateAdd, ShakePosition, Stop, Hash). Each tween is a
+// component on the tweened object, run by its Update. Keys are read case-insensitively and unknown
+// keys are ignored. Every ease type interpolates linearly: the curves only shape motion. RotateTo
+// turns the short way to the angle, as iTween does; RotateAdd turns by the amount given.
 using System;
 using System.Collections;
 using UnityEngine;
@@ -18,7 +19,7 @@ public class iTween : MonoBehaviour
     bool running, stopped;
     float delay, duration, elapsed;
     Vector3 from, to, amount;
-    bool local;
+    bool local, add;
     LoopType loop;
 
     public static Hashtable Hash(params object[] args)
@@ -31,6 +32,7 @@ public class iTween : MonoBehaviour
     public static void MoveTo(GameObject target, Hashtable args) { Launch(target, "move", args); }
     public static void ScaleTo(GameObject target, Hashtable args) { Launch(target, "scale", args); }
     public static void RotateTo(GameObject target, Hashtable args) { Launch(target, "rotate", args); }
+    public static void RotateAdd(GameObject target, Hashtable args) { Launch(target, "rotate", args).add = true; }
     public static void ShakePosition(GameObject target, Hashtable args) { Launch(target, "shake", args); }
 
     // Ends every tween of the object where it is.
@@ -39,7 +41,7 @@ public class iTween : MonoBehaviour
         foreach (iTween tween in target.GetComponents<iTween>()) tween.End();
     }
 
-    static void Launch(GameObject target, string kind, Hashtable args)
+    static iTween Launch(GameObject target, string kind, Hashtable args)
     {
         // A new tween of one kind replaces the running one of that kind.
         foreach (iTween tween in target.GetComponents<iTween>()) if (tween.kind == kind) tween.End();
@@ -49,6 +51,7 @@ public class iTween : MonoBehaviour
         added.delay = added.Number("delay", 0f);
         added.local = args.ContainsKey("islocal") && (bool)args["islocal"];
         added.loop = args.ContainsKey("looptype") ? (LoopType)args["looptype"] : LoopType.none;
+        return added;
     }
 
     float Number(string key, float otherwise)
@@ -83,6 +86,8 @@ public class iTween : MonoBehaviour
         from = Current();
         to = args.ContainsKey("position") ? (Vector3)args["position"] : from;
         to = new Vector3(Number("x", to.x), Number("y", to.y), Number("z", to.z));
+        if (add) to = from + new Vector3(Number("x", 0f), Number("y", 0f), Number("z", 0f));
+        else if (kind == "rotate") to = from + new Vector3(Turn(to.x - from.x), Turn(to.y - from.y), Turn(to.z - from.z));
         if (kind == "shake") amount = (Vector3)args["amount"];
         duration = args.ContainsKey("speed") ? Vector3.Distance(from, to) / Number("speed", 1f) : Number("time", 1f);
     }
@@ -108,6 +113,13 @@ public class iTween : MonoBehaviour
         End();
         if (args.ContainsKey("oncomplete"))
             ((args["oncompletetarget"] as GameObject) ?? gameObject).SendMessage((string)args["oncomplete"]);
+    }
+
+    // An angle as the shortest turn, from -180 to 180 degrees.
+    static float Turn(float angle)
+    {
+        angle %= 360f;
+        return angle > 180f ? angle - 360f : angle < -180f ? angle + 360f : angle;
     }
 
     static float Jitter(float size)

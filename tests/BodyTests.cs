@@ -25,6 +25,8 @@ public class BodyTests
     {
         Game game = Enter();
         game.Drag("Welding", -1f, -0.7f);
+        game.Run("wait 1");
+        Assert.InRange(Game.Find("Welding").GetComponent<AudioSource>().time, 0.9f, 1.1f);
         Weld(game, 1);
         game.Drag("Welding", 0.8f, -0.7f);
         Weld(game, 2);

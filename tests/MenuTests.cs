@@ -32,6 +32,7 @@ public class MenuTests
         game.Run("wait 0.5");
         Assert.Equal(0f, Game.Alpha("LogoObject"));
         Game.Near(0f, 0f, "MainMenu");
+        Assert.InRange(Game.Find("Tyre1").transform.localRotation.eulerAngles.z, -110f, -90f);
         game.Run("wait 20");
         MenuInPlace();
     }

@@ -46,8 +46,11 @@ namespace UnityEngine
     public class AudioSource : Behaviour
     {
         public bool isPlaying { get; private set; }
-        public void Play() { isPlaying = true; }
+        // The playing position in seconds: Play starts the clip again from its beginning.
+        public float time { get; set; }
+        public void Play() { isPlaying = true; time = 0f; }
         public void Stop() { isPlaying = false; }
+        void Update() { if (isPlaying) time += Time.deltaTime; }
     }
 
     public class ParticleSystem : Component
