@@ -17,7 +17,7 @@ public class Drag : MonoBehaviour
 	public event System.Action ActionUpEvent;
 	
 	/// <summary>
-	/// This is never assigned in the shown code, so its z stays 0 and every ScreenToWorldPoint call
+	/// This is never assigned, so its z stays 0 and every ScreenToWorldPoint call
 	/// below gets a depth of 0.
 	/// </summary>
 	private Vector3 screenPoint;
